@@ -81,7 +81,7 @@ namespace EP_Manager
                 BaseFont fichier = BaseFont.CreateFont("AGENCYR.TTF", "Cp1252", true);
 
                 // Infos sur l'admin
-                cb.SetColorFill(BaseColor.BLACK);
+                cb.SetColorFill(BaseColor.Black);
                 cb.SetFontAndSize(bf, 11);
                 // Fill plus stroke makes the handwriting font print heavier than a plain fill
                 // would.

@@ -262,9 +262,9 @@ namespace EP_Manager
                     comboBox_morph_list.Items[comboBox_morph_list.Items.IndexOf(données.Morphes[i].Nom)] = Morphe.Nom;
                     données.Morphes[i] = Morphe;
 
-                    // morphes.csv is rewritten after each add, replace or delete, so the file
+                    // Morphes.csv beside the program is rewritten after each add, replace or delete, so the file
                     // always reflects the current list.
-                    données.SAUVE_Morphes("morphes.csv");
+                    données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
                 }
                 else
                 {
@@ -276,7 +276,7 @@ namespace EP_Manager
                 données.Morphes.Add(Morphe);
                 comboBox_morph_list.Items.Add(Morphe.Nom);
 
-                données.SAUVE_Morphes("morphes.csv");
+                données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
             }
 
         }
@@ -305,7 +305,7 @@ namespace EP_Manager
             données.Morphes[i].EPCORE = false;
             // The name is refreshed in the combo because GET_Morphe may return a renamed morph.
             comboBox_morph_list.Items[comboBox_morph_list.SelectedIndex] = données.Morphes[i].Nom;
-            données.SAUVE_Morphes("morphes.csv");
+            données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
         }
 
         private void listBox_morph_implants_SelectedIndexChanged(object sender, EventArgs e)
@@ -346,7 +346,7 @@ namespace EP_Manager
                 // refers to the morph that was found.
                 comboBox_morph_list.Items.Remove(comboBox_morph_list.SelectedItem);
                 données.Morphes.RemoveAt(i);
-                données.SAUVE_Morphes("morphes.csv");
+                données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
             }
         }
         #endregion

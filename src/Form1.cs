@@ -30,7 +30,7 @@ namespace EP_Manager
         public string prez_titre = "";
         public string nom_fic_encours = "";
         Thread myThread;
-        public WebClient request;
+        public WebClient request = new WebClient();
         public string version = "1.30 Build5";
         public bool force_obsolete = false;
         public bool conception_morphes = false;
@@ -675,6 +675,7 @@ namespace EP_Manager
             // because the character reads from the data and from this form.
             personnage = new CHARACTER(données, this);
             archives = new ARCHIVES();
+            archives.AfficheListe(this);
             //-----------------------------------------------------------------------------------------------------------
             // FIN DU CHARGEMENTS
             stopWatch.Stop();

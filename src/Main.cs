@@ -11,6 +11,8 @@ using iTextSharp.text.pdf;
 namespace EP_Manager {
     public partial class Form1 : Form {
         public partial class CHARACTER {
+            // un millimètre vaut 72 / 25,4 points PDF
+            const double mm2point = 72 / 25.4;
             /// <summary>
             /// x and y are millimetres from the top-left corner of an A4 page, which is 297 mm
             /// high. PDF coordinates start at the bottom-left, so y is flipped before converting to
