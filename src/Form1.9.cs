@@ -216,7 +216,7 @@ namespace EP_Manager
                 file.WriteLine(this.Faction);
                 file.WriteLine(this.Sexe);
                 //enleve les marqueurs de fin de lignes dans les tirades
-                string nettoie_string = this.Motivations.Replace(Environment.NewLine, "#@#");
+                string nettoie_string = this.Motivations.Replace("\r\n", "#@#").Replace("\r", "#@#").Replace("\n", "#@#");
                 file.WriteLine(nettoie_string);
                 file.WriteLine(this.mode_creation.ToString());
                 string tempo;

@@ -29,7 +29,11 @@ namespace EP_Manager.Tests
 
         public void Dispose()
         {
-            Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Dispose());
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f is Form1) Champ<Timer>(f, "timerComp").Stop();
+                f.Dispose();
+            }
             File.WriteAllText(Path.Combine(Dossier, "options.ini"), options);
             File.Delete(Path.Combine(Dossier, "Morphes.csv"));
             Directory.Delete(Temp, true);
@@ -42,6 +46,14 @@ namespace EP_Manager.Tests
             f.Show();
             Application.DoEvents();
             return f;
+        }
+
+        // fermeture de la fenêtre principale, qui enregistre les options
+        protected static void Ferme(Form1 f)
+        {
+            // la minuterie de survol des aptitudes n'est pas arrêtée à la fermeture
+            Champ<Timer>(f, "timerComp").Stop();
+            f.Close();
         }
 
         protected static T Champ<T>(object o, string nom)
