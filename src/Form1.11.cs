@@ -14,6 +14,8 @@ namespace EP_Manager
         private void Combo_dateshisto_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Combo_dateshisto.SelectedIndex < 0) return;
+            // on ne peut revenir qu'à un état passé
+            toolStrip_revenir_etat.Visible = Combo_dateshisto.SelectedIndex > 0;
             CHARACTER etat = archives.Etats[Combo_dateshisto.SelectedIndex];
             // l'état choisi est déjà celui de la fiche
             if (etat == personnage) return;
@@ -184,6 +186,9 @@ namespace EP_Manager
             label_tuto.Text = etapes_tuto[GLOBALE_phase];
             button_tuto_prec.Visible = GLOBALE_phase > 0;
             button_tuto_suiv.Visible = GLOBALE_phase < etapes_tuto.Length - 1;
+            // sous Mono, les contrôles cachés ne suivent pas leur ancrage : on les replace au-dessus du bouton
+            label_tuto.Top = button_tuto.Top - 304;
+            button_tuto_prec.Top = button_tuto_suiv.Top = button_tuto.Top - 31;
             // l'étape des aspects et implants montre leur onglet, les autres celui du personnage
             if (GLOBALE_phase == 5) { button_aspects_Click(null, null); }
             else { button_personnage_Click(null, null); }

@@ -31,6 +31,9 @@ namespace EP_Manager.Tests
             Champ<Button>(f, "button_tuto").PerformClick();
             Assert.Equal(346, panneau.Height);
             Assert.StartsWith("ETAPE 1", texte.Text);
+            // le texte et les boutons restent dans le panneau ouvert
+            Assert.Equal(4, texte.Top);
+            Assert.Equal(277, suivant.Top);
             Assert.False(precedent.Visible);
 
             for (int i = 2; i <= 6; i++) suivant.PerformClick();
@@ -44,6 +47,7 @@ namespace EP_Manager.Tests
             precedent.PerformClick();
             Assert.StartsWith("ETAPE 7", texte.Text);
             Assert.True(suivant.Visible && precedent.Visible);
+            Assert.Equal(277, precedent.Top);
             Assert.True(Champ<Panel>(f, "panel_personnage").Visible);
 
             Champ<Button>(f, "button_tuto").PerformClick();

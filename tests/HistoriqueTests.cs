@@ -44,7 +44,9 @@ namespace EP_Manager.Tests
             Assert.Equal(20, cog.Value);
 
             dates.SelectedIndex = 2;
+            Assert.True(Champ<ToolStripMenuItem>(f, "toolStrip_revenir_etat").Visible);
             Clic(f, "toolStrip_revenir_etat_Click");
+            Assert.False(Champ<ToolStripMenuItem>(f, "toolStrip_revenir_etat").Visible);
             Assert.Equal(0, dates.SelectedIndex);
             Assert.Equal(15, cog.Value);
             Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
