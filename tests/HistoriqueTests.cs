@@ -54,6 +54,10 @@ namespace EP_Manager.Tests
             Assert.Equal(15, cog.Value);
             Assert.Equal(3, dates.Items.Count);
 
+            // sans confirmation, rien n'est effacé
+            Repond(false);
+            Clic(f, "purgerLhistoriqueDuPersonnageToolStripMenuItem_Click");
+            Assert.Equal(3, dates.Items.Count);
             Repond(true);
             Clic(f, "purgerLhistoriqueDuPersonnageToolStripMenuItem_Click");
             Assert.Equal(new object[] { "Edition en cours" }, dates.Items.Cast<object>());
