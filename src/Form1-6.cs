@@ -392,7 +392,7 @@ namespace EP_Manager
 			this.button_tuto_prec.FlatStyle = FlatStyle.Flat;
 			this.button_tuto_prec.Location = new System.Drawing.Point(1, 277);
 			this.button_tuto_prec.Name = "button_tuto_prec";
-			this.button_tuto_prec.Size = new Size(130, 25);
+			this.button_tuto_prec.Size = new Size(140, 25);
 			this.button_tuto_prec.TabIndex = 3;
 			this.button_tuto_prec.Text = "<<< Etape précédente ";
 			this.button_tuto_prec.UseVisualStyleBackColor = false;

@@ -20,10 +20,14 @@ namespace EP_Manager
             // l'état choisi est déjà celui de la fiche
             if (etat == personnage) return;
             calcul_fiche_encours = true;
-            // l'état quitté garde ce que montre l'écran
-            personnage.GET_Affichage_TOTAL(personnage.mode_creation, données, this);
-            personnage.GET_Affichage_MUSE(this);
-            personnage = etat;
+            // seul l'état en cours d'édition garde ce que montre l'écran
+            if (personnage == archives.Etats[0])
+            {
+                personnage.GET_Affichage_TOTAL(personnage.mode_creation, données, this);
+                personnage.GET_Affichage_MUSE(this);
+            }
+            // un état passé est montré par une copie, que les modifications ne changent pas
+            personnage = Combo_dateshisto.SelectedIndex == 0 ? etat : etat.Copy(données, this);
             personnage.REGEN_AFF(personnage.mode_creation, données, this);
             calcul_fiche_encours = false;
             if (personnage.mode_creation) { passage_creation(); }
@@ -144,7 +148,7 @@ namespace EP_Manager
             "ETAPE 4 : MORPHE\r\n\r\nChoisissez le type de morphe, puis cochez les aptitudes qui reçoivent ses bonus.",
             "ETAPE 5 : COMPETENCES\r\n\r\nRépartissez les points de compétences actives et de connaissance.\r\nAu-delà de 60 (aptitude + compétence), chaque point coûte double.",
             "ETAPE 6 : ASPECTS ET IMPLANTS\r\n\r\nDans l'onglet Morphe et Aspects, faites glisser les aspects, les implants et les pouvoirs PSI sur la fiche.\r\nLa touche Suppr. les enlève.",
-            "ETAPE 7 : EQUIPEMENT\r\n\r\nDans l'onglet Personnage, choisissez les armures, les armes et leurs munitions, puis les crédits voulus.",
+            "ETAPE 7 : EQUIPEMENT\r\n\r\nDans l'onglet Morphe et Aspects, choisissez les armures, les armes et leurs munitions.\r\nDans l'onglet Personnage, choisissez ensuite les crédits voulus.",
             "ETAPE 8 : EVOLUTION\r\n\r\nQuand tous les points sont dépensés, cliquez sur le bouton du mode Création pour passer en Evolution.\r\nLes gains se paieront alors en XP."
         };
 
@@ -189,8 +193,9 @@ namespace EP_Manager
             // sous Mono, les contrôles cachés ne suivent pas leur ancrage : on les replace au-dessus du bouton
             label_tuto.Top = button_tuto.Top - 304;
             button_tuto_prec.Top = button_tuto_suiv.Top = button_tuto.Top - 31;
-            // l'étape des aspects et implants montre leur onglet, les autres celui du personnage
-            if (GLOBALE_phase == 5) { button_aspects_Click(null, null); }
+            // les étapes du morphe, des aspects et implants et de l'équipement montrent l'onglet Morphe et Aspects,
+            // les autres celui du personnage
+            if (GLOBALE_phase == 3 || GLOBALE_phase == 5 || GLOBALE_phase == 6) { button_aspects_Click(null, null); }
             else { button_personnage_Click(null, null); }
         }
 

@@ -710,7 +710,7 @@ namespace EP_Manager
             button_perso_dupliquer_morphe.Font = new Font("Microsoft Sans Serif", 6.75F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             button_perso_dupliquer_morphe.Location = new Point(244, 64);
             button_perso_dupliquer_morphe.Name = "button_perso_dupliquer_morphe";
-            button_perso_dupliquer_morphe.Size = new Size(66, 19);
+            button_perso_dupliquer_morphe.Size = new Size(66, 20);
             button_perso_dupliquer_morphe.TabIndex = 29;
             button_perso_dupliquer_morphe.Text = "Dupliquer";
             toolTip1.SetToolTip(button_perso_dupliquer_morphe, resources.GetString("button_perso_dupliquer_morphe.ToolTip"));

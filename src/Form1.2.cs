@@ -275,6 +275,7 @@ namespace EP_Manager
             {
                 données.Morphes.Add(Morphe);
                 comboBox_morph_list.Items.Add(Morphe.Nom);
+                comboBox_perso_type_morph.Items.Add(Morphe.Nom);
 
                 données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
             }
@@ -303,7 +304,8 @@ namespace EP_Manager
 
             données.Morphes[i] = GET_Morphe();
             données.Morphes[i].EPCORE = false;
-            // The name is refreshed in the combo because GET_Morphe may return a renamed morph.
+            // The name is refreshed in both combos because GET_Morphe may return a renamed morph.
+            comboBox_perso_type_morph.Items[comboBox_perso_type_morph.Items.IndexOf(comboBox_morph_list.SelectedItem)] = données.Morphes[i].Nom;
             comboBox_morph_list.Items[comboBox_morph_list.SelectedIndex] = données.Morphes[i].Nom;
             données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
         }
@@ -342,8 +344,9 @@ namespace EP_Manager
                     MessageEP("Erreur, Morphe introuvable ?!");
                     return;
                 }
-                // The combo entry is removed before the data entry, while SelectedItem still
+                // The combo entries are removed before the data entry, while SelectedItem still
                 // refers to the morph that was found.
+                comboBox_perso_type_morph.Items.Remove(comboBox_morph_list.SelectedItem);
                 comboBox_morph_list.Items.Remove(comboBox_morph_list.SelectedItem);
                 données.Morphes.RemoveAt(i);
                 données.SAUVE_Morphes(Application.StartupPath + "\\Morphes.csv");
@@ -751,6 +754,7 @@ namespace EP_Manager
             {
                 calcul_fiche_encours = true;
                 personnage.GET_Affichage_TOTAL(personnage.mode_creation, données, this);
+                personnage.GET_Affichage_MUSE(this);
                 calcul_fiche_encours = false;
                 calcul_fiche();
                 string nomfic = saveFileDialog2.FileName;
@@ -781,6 +785,8 @@ namespace EP_Manager
             calcul_fiche_encours = true;
             string ancien = listBox_perso_morphes.SelectedItem.ToString();
             listBox_perso_morphes.Items[listBox_perso_morphes.SelectedIndex] = textBox_perso_morph_nom.Text;
+            // The sorted list may move the renamed item; the selection follows it.
+            listBox_perso_morphes.SelectedIndex = listBox_perso_morphes.Items.IndexOf(textBox_perso_morph_nom.Text);
             // The morph is looked up by its old name before renaming. Two morphs with the same
             // name would leave the second one unchanged.
             int i = personnage.Morphes.FindIndex(MORPHE_LIGHT => MORPHE_LIGHT.Nom.Equals(ancien, StringComparison.Ordinal));

@@ -253,7 +253,9 @@ namespace EP_Manager
             Process webPage = new Process();
             // Change the file name to open a web site in desire browser
             webPage.StartInfo.FileName = "http://www.evdaria.fr/";
-            webPage.Start();
+            // Only the opening of the page may fail, quietly, as for the exported PDF.
+            try { webPage.Start(); }
+            catch { }
         }
 
         #endregion
@@ -335,6 +337,9 @@ namespace EP_Manager
             // Guard against reentry: SET_Affichage_Morphe changes controls, and their events would
             // call back here.
             if (calcul_fiche_encours) return;
+            // Adding to the sorted list can clear the selection first; the caller then selects
+            // the new entry.
+            if (listBox_perso_morphes.SelectedIndex < 0) return;
             calcul_fiche_encours = true;
 
             personnage.GET_Affichage_TOTAL(personnage.mode_creation, données, this);
@@ -419,14 +424,15 @@ namespace EP_Manager
             string[] splitter = { "] ", " [", ", " };
             // The dragged text is split on "] ", " [" and ", ", and the second piece is the power
             // name. For example "[A] Power, B" gives "A", "Power", "B", and "Power" is compared
-            // with the powers already on the sheet.
-            if (listBox_perso_psi.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(splitter, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0)
+            // with the powers already on the sheet, including those listed as "[Creation] Power"
+            // in evolution.
+            string drop_item = e.Data.GetData(typeof(string)).ToString().Split(splitter, StringSplitOptions.RemoveEmptyEntries)[1];
+            if (listBox_perso_psi.Items.IndexOf(drop_item) >= 0 || listBox_perso_psi.Items.IndexOf("[Creation] " + drop_item) >= 0)
             {
                 MessageEP("Pouvoir déjà présent !");
                 return;
             }
             // on ajoute le pouvoir
-            string drop_item = e.Data.GetData(typeof(string)).ToString().Split(splitter, StringSplitOptions.RemoveEmptyEntries)[1];
             listBox_perso_psi.Items.Add(drop_item);
 
             // on rafraichit les calculs

@@ -167,7 +167,6 @@ namespace EP_Manager
             this.num_muse_car7.Name = "num_muse_car7";
             this.num_muse_car7.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car7.TabIndex = 8;
-            this.num_muse_car7.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car7, "Volonté (VOL) représente le sang-froid et la capacité du personnage à suivre sa pr" +
                     "opre voie.");
             this.num_muse_car7.Value = new decimal(new int[] { 10, 0, 0, 0 });
@@ -179,7 +178,6 @@ namespace EP_Manager
             this.num_muse_car6.Name = "num_muse_car6";
             this.num_muse_car6.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car6.TabIndex = 7;
-            this.num_muse_car6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car6, resources.GetString("num_muse_car6.ToolTip"));
             this.num_muse_car6.Value = new decimal(new int[] { 10, 0, 0, 0 });
             this.num_muse_car5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -189,7 +187,6 @@ namespace EP_Manager
             this.num_muse_car5.Name = "num_muse_car5";
             this.num_muse_car5.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car5.TabIndex = 6;
-            this.num_muse_car5.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car5, "Astuce (AST) représente les facultés d’adaptabilité mentale,  l’intuition  sociale" +
                     "  et  les  facilités  à  interagir  avec autrui. Elle inclut la conscience sociale" +
                     " et les talents de manipulation.");
@@ -201,7 +198,6 @@ namespace EP_Manager
             this.num_muse_car4.Name = "num_muse_car4";
             this.num_muse_car4.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car4.TabIndex = 5;
-            this.num_muse_car4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car4, "Réflexes (RÉF) représente la capacité à agir rapidement. Elle englobe le temps de" +
                     " réaction, le niveau de réponse instinctive et l’habileté à réfléchir vite.");
             this.num_muse_car4.Value = new decimal(new int[] { 10, 0, 0, 0 });
@@ -212,7 +208,6 @@ namespace EP_Manager
             this.num_muse_car3.Name = "num_muse_car3";
             this.num_muse_car3.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car3.TabIndex = 4;
-            this.num_muse_car3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car3, "Intuition (INT) marque la capacité à suivre ses instincts, à faire confiance à se" +
                     "s tripes et à évaluer sur le vif. Elle comprend conscience physique, intelligenc" +
                     "e et ruse.");
@@ -224,7 +219,6 @@ namespace EP_Manager
             this.num_muse_car2.Name = "num_muse_car2";
             this.num_muse_car2.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car2.TabIndex = 3;
-            this.num_muse_car2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car2, resources.GetString("num_muse_car2.ToolTip"));
             this.num_muse_car2.Value = new decimal(new int[] { 10, 0, 0, 0 });
             this.num_muse_car1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
@@ -234,7 +228,6 @@ namespace EP_Manager
             this.num_muse_car1.Name = "num_muse_car1";
             this.num_muse_car1.Size = new System.Drawing.Size(37, 20);
             this.num_muse_car1.TabIndex = 2;
-            this.num_muse_car1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_muse_car1, "Cognition (COG) est l’aptitude correspondant à la résolution de problèmes/énigmes," +
                     " à l’analyse logique et aux facultés de compréhension. Elle inclut la mémoire et" +
                     " les souvenirs.");
@@ -381,7 +374,6 @@ namespace EP_Manager
             this.num_perso_car_base_1.Name = "num_perso_car_base_1";
             this.num_perso_car_base_1.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_1.TabIndex = 6;
-            this.num_perso_car_base_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_1, "Cognition (COG) est l’aptitude correspondant à la résolution de problèmes/énigmes," +
                     " à l’analyse logique et aux facultés de compréhension. Elle inclut la mémoire et" +
                     " les souvenirs.");
@@ -395,7 +387,6 @@ namespace EP_Manager
             this.num_perso_car_base_2.Name = "num_perso_car_base_2";
             this.num_perso_car_base_2.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_2.TabIndex = 7;
-            this.num_perso_car_base_2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_2, resources.GetString("num_perso_car_base_2.ToolTip"));
             this.num_perso_car_base_2.Value = new decimal(new int[] { 15, 0, 0, 0 });
             this.num_perso_car_base_2.ValueChanged += new System.EventHandler(this.num_perso_car_base_1_ValueChanged);
@@ -407,7 +398,6 @@ namespace EP_Manager
             this.num_perso_car_base_3.Name = "num_perso_car_base_3";
             this.num_perso_car_base_3.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_3.TabIndex = 8;
-            this.num_perso_car_base_3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_3, "Intuition (INT) marque la capacité à suivre ses instincts, à faire confiance à se" +
                     "s tripes et à évaluer sur le vif. Elle comprend conscience physique, intelligenc" +
                     "e et ruse.");
@@ -421,7 +411,6 @@ namespace EP_Manager
             this.num_perso_car_base_4.Name = "num_perso_car_base_4";
             this.num_perso_car_base_4.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_4.TabIndex = 9;
-            this.num_perso_car_base_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_4, "Réflexes (RÉF) représente la capacité à agir rapidement. Elle englobe le temps de" +
                     " réaction, le niveau de réponse instinctive et l’habileté à réfléchir vite.");
             this.num_perso_car_base_4.Value = new decimal(new int[] { 15, 0, 0, 0 });
@@ -434,7 +423,6 @@ namespace EP_Manager
             this.num_perso_car_base_5.Name = "num_perso_car_base_5";
             this.num_perso_car_base_5.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_5.TabIndex = 10;
-            this.num_perso_car_base_5.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_5, "Astuce (AST) représente les facultés d’adaptabilité mentale,  l’intuition  sociale" +
                     "  et  les  facilités  à  interagir  avec autrui. Elle inclut la conscience sociale" +
                     " et les talents de manipulation.");
@@ -448,7 +436,6 @@ namespace EP_Manager
             this.num_perso_car_base_6.Name = "num_perso_car_base_6";
             this.num_perso_car_base_6.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_6.TabIndex = 11;
-            this.num_perso_car_base_6.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_6, resources.GetString("num_perso_car_base_6.ToolTip"));
             this.num_perso_car_base_6.Value = new decimal(new int[] { 15, 0, 0, 0 });
             this.num_perso_car_base_6.ValueChanged += new System.EventHandler(this.num_perso_car_base_1_ValueChanged);
@@ -460,7 +447,6 @@ namespace EP_Manager
             this.num_perso_car_base_7.Name = "num_perso_car_base_7";
             this.num_perso_car_base_7.Size = new System.Drawing.Size(37, 20);
             this.num_perso_car_base_7.TabIndex = 12;
-            this.num_perso_car_base_7.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.toolTip1.SetToolTip(this.num_perso_car_base_7, "Volonté (VOL) représente le sang-froid et la capacité du personnage à suivre sa pr" +
                     "opre voie.");
             this.num_perso_car_base_7.Value = new decimal(new int[] { 15, 0, 0, 0 });
@@ -553,7 +539,7 @@ namespace EP_Manager
             this.label91.ForeColor = System.Drawing.Color.Black;
             this.label91.Location = new System.Drawing.Point(0, 0);
             this.label91.Name = "label91";
-            this.label91.Size = new System.Drawing.Size(257, 15);
+            this.label91.Size = new System.Drawing.Size(257, 16);
             this.label91.TabIndex = 21;
             this.label91.Text = "ASPECTS - Liste de choix";
             this.label91.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -565,7 +551,7 @@ namespace EP_Manager
             this.label92.ForeColor = System.Drawing.Color.Black;
             this.label92.Location = new System.Drawing.Point(0, 16);
             this.label92.Name = "label92";
-            this.label92.Size = new System.Drawing.Size(257, 15);
+            this.label92.Size = new System.Drawing.Size(257, 16);
             this.label92.TabIndex = 21;
             this.label92.Text = "IMPLANTS - Liste de choix";
             this.label92.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -577,7 +563,7 @@ namespace EP_Manager
             this.label93.ForeColor = System.Drawing.Color.Black;
             this.label93.Location = new System.Drawing.Point(0, 32);
             this.label93.Name = "label93";
-            this.label93.Size = new System.Drawing.Size(257, 15);
+            this.label93.Size = new System.Drawing.Size(257, 16);
             this.label93.TabIndex = 21;
             this.label93.Text = "POUVOIRS PSI - Liste de choix";
             this.label93.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

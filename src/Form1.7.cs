@@ -52,10 +52,10 @@ namespace EP_Manager
 					}
 				else
 					{ // Affichage "en création"
-					// Only aptitudes whose creation and evolution values differ are reset, since
-					// only those could have been coloured in the evolved view.
+					// Only aptitudes with a gain are reset, since only those were coloured in the
+					// evolved view.
 					for (int i = 0; i < 7; i++)  // Aptitudes
-						if (Creation.Aptitudes[i] != Evolution.Aptitudes[i]) // Mise en évidence
+						if (Evolution.Aptitudes[i] > 0) // Mise en évidence
 							{
 							l_car_base[i].ForeColor = Color.Black; 
 							l_car_base[i].BackColor = Color.White;
@@ -65,9 +65,9 @@ namespace EP_Manager
 					F.numericUpDown_audace.BackColor = Color.White;
 					for (int i = 0; i < données.Compétences.Count; i++) // Compétences
 						{
-						// A changed skill gets back the background colour of its category rather
+						// A skill with a gain gets back the background colour of its category rather
 						// than plain white.
-						if (Creation.Compétences[i].Valeur != Evolution.Compétences[i].Valeur) // Mise en évidence
+						if (Evolution.Compétences[i].Valeur > 0) // Mise en évidence
 							{
 							données.Compétences[i].Affichage.num_base.ForeColor = Color.Black; 
 							Color maCouleur = Color.DarkSeaGreen;

@@ -123,6 +123,8 @@ namespace EP_Manager
                 System.IO.StreamReader s = new System.IO.StreamReader(nom_fic, Encoding.GetEncoding(28591));
 
                 string version = s.ReadLine();
+                // Only versions 105 and 106 read on from this reader; the others reread the file.
+                if (version != "105" && version != "106") s.Close();
                 if (version == "100" || version == "101")
                 {
                     F.MessageEP("Version de fichier précédente.\r\nVérifiez si les nouveaux champs apparus dans cette version", "Attention", false);

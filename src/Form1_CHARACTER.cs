@@ -95,6 +95,8 @@ namespace EP_Manager
             {
                 Creation = new STATISTIQUES(données);
                 Evolution = new STATISTIQUES(données);
+                // In evolution Audace is a gain over Creation.Audace, and a new character has none.
+                Evolution.Audace = 0;
                 Muse = new MUSE();
                 Morphes.Add(new MORPHE_LIGHT());
                 Morphes[0].Nom = "Création PC";

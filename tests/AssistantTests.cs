@@ -36,8 +36,13 @@ namespace EP_Manager.Tests
             Assert.Equal(277, suivant.Top);
             Assert.False(precedent.Visible);
 
-            for (int i = 2; i <= 6; i++) suivant.PerformClick();
-            // l'étape des aspects montre leur onglet
+            for (int i = 2; i <= 4; i++) suivant.PerformClick();
+            // les étapes du morphe, des aspects et de l'équipement montrent l'onglet Morphe et Aspects
+            Assert.StartsWith("ETAPE 4", texte.Text);
+            Assert.True(Champ<Panel>(f, "panel_aspects").Visible);
+            suivant.PerformClick();
+            Assert.True(Champ<Panel>(f, "panel_personnage").Visible);
+            suivant.PerformClick();
             Assert.StartsWith("ETAPE 6", texte.Text);
             Assert.True(Champ<Panel>(f, "panel_aspects").Visible);
             suivant.PerformClick();
@@ -48,7 +53,7 @@ namespace EP_Manager.Tests
             Assert.StartsWith("ETAPE 7", texte.Text);
             Assert.True(suivant.Visible && precedent.Visible);
             Assert.Equal(277, precedent.Top);
-            Assert.True(Champ<Panel>(f, "panel_personnage").Visible);
+            Assert.True(Champ<Panel>(f, "panel_aspects").Visible);
 
             Champ<Button>(f, "button_tuto").PerformClick();
             Assert.Equal(39, panneau.Height);

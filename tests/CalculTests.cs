@@ -71,7 +71,7 @@ namespace EP_Manager.Tests
             Assert.Equal("20", Champ<TextBox>(f, "textBox_perso_car_tot_4").Text);
 
             // un autre type efface les coches et ouvre ses propres aptitudes
-            type.SelectedItem = "Humain ordinaire";
+            type.SelectedItem = "Basique";
 
             Assert.False(perso.l_checked[1][3].Checked);
             Assert.True(perso.l_checked[0].All(r => r.Enabled));

@@ -27,7 +27,11 @@ namespace EP_Manager.Tests
 
             Clic(f, "button3_Click");
 
-            Assert.Contains("Planeur", Champ<ComboBox>(f, "comboBox_morph_list").Items.Cast<object>());
+            ComboBox liste = Champ<ComboBox>(f, "comboBox_morph_list");
+            ComboBox types = Champ<ComboBox>(f, "comboBox_perso_type_morph");
+            Assert.Contains("Planeur", liste.Items.Cast<object>());
+            // la fiche propose aussitôt le nouveau type de morphe
+            Assert.Contains("Planeur", types.Items.Cast<object>());
             MORPHE m = new DATA(false).Morphes.Single(x => x.Nom == "Planeur");
             Assert.Equal("Synthétique", m.Type);
             Assert.Equal(new[] { 22, 22, 22, 22, 22, 22, 22, 35, 15, 40000, 2, 3, -1 },
@@ -37,6 +41,14 @@ namespace EP_Manager.Tests
             Assert.Equal(new[] { "Rapide (Morphe)" }, m.Aspects.Select(a => a.Nom));
             Assert.Equal(new[] { "Implant de base", "Réflexes câblés" }, m.Implants.Select(i => i.Nom));
             Assert.Equal(new[] { "+5, COO, REF", "-5, SOM" }, m.Modificateurs.Select(x => x.Texte()));
+
+            // effacé, il n'est plus proposé nulle part
+            liste.SelectedItem = "Planeur";
+            QuandOuverte<Form>(boite => boite.DialogResult = DialogResult.Yes);
+            Clic(f, "button4_Click");
+            Assert.DoesNotContain("Planeur", liste.Items.Cast<object>());
+            Assert.DoesNotContain("Planeur", types.Items.Cast<object>());
+            Assert.DoesNotContain(new DATA(false).Morphes, x => x.Nom == "Planeur");
         }
 
         [Fact]

@@ -21,19 +21,25 @@ namespace EP_Manager.Tests
             f.passage_creation();
         }
 
-        [Fact]
-        public void Un_etat_passe_se_montre_redevient_courant_et_se_purge()
+        // une fiche enregistrée avec COG 15 puis avec COG 20, et rouverte
+        Form1 DeuxEtats()
         {
             Form1 f = Ouvre();
             f.autoPDF = false;
             f.nom_fic_encours = Path.Combine(Temp, "perso.epp");
-            NumericUpDown cog = Champ<NumericUpDown>(f, "num_perso_car_base_1");
-            ToolStripComboBox dates = Champ<ToolStripComboBox>(f, "Combo_dateshisto");
-
             Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
-            cog.Value = 20;
+            Champ<NumericUpDown>(f, "num_perso_car_base_1").Value = 20;
             Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
             Rouvre(f, f.nom_fic_encours);
+            return f;
+        }
+
+        [Fact]
+        public void Un_etat_passe_se_montre_redevient_courant_et_se_purge()
+        {
+            Form1 f = DeuxEtats();
+            NumericUpDown cog = Champ<NumericUpDown>(f, "num_perso_car_base_1");
+            ToolStripComboBox dates = Champ<ToolStripComboBox>(f, "Combo_dateshisto");
 
             // l'état en cours, puis les deux sauvegardes de la plus récente à la plus ancienne
             Assert.Equal(3, dates.Items.Count);
@@ -66,6 +72,50 @@ namespace EP_Manager.Tests
             // l'état en cours et sa seule sauvegarde
             Assert.Equal(2, dates.Items.Count);
             Assert.Equal(15, cog.Value);
+        }
+
+        [Fact]
+        public void Un_etat_passe_modifie_a_l_ecran_reste_tel_qu_il_a_ete_sauve()
+        {
+            Form1 f = DeuxEtats();
+            NumericUpDown cog = Champ<NumericUpDown>(f, "num_perso_car_base_1");
+            ToolStripComboBox dates = Champ<ToolStripComboBox>(f, "Combo_dateshisto");
+            string ligne = dates.Items[2].ToString();
+
+            dates.SelectedIndex = 2;
+            cog.Value = 18;
+            dates.SelectedIndex = 0;
+            Assert.Equal(20, cog.Value);
+            Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
+            Rouvre(f, f.nom_fic_encours);
+
+            int passe = dates.Items.IndexOf(ligne);
+            Assert.True(passe > 0);
+            dates.SelectedIndex = passe;
+            Assert.Equal(15, cog.Value);
+        }
+
+        [Fact]
+        public void Une_fiche_d_un_ancien_format_s_ouvre_et_s_enregistre_au_format_106()
+        {
+            Form1 f = Ouvre();
+            f.autoPDF = false;
+            string fichier = Path.Combine(Temp, "ancien.epp");
+            Champ<TextBox>(f, "textBox_perso_nom").Text = "Ancien";
+            // l'ancien format n'écrit bien les motivations que sur une ligne
+            Champ<TextBox>(f, "textBox_perso_motiv").Text = "+ Survivre";
+            Champ<NumericUpDown>(f, "num_perso_car_base_1").Value = 20;
+            Perso(f).SAUVE_104(fichier, f.données);
+
+            // avertissement de l'ancienne version
+            Repond(true);
+            Rouvre(f, fichier);
+            Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
+
+            Assert.Equal("106", File.ReadLines(fichier).First());
+            Rouvre(f, fichier);
+            Assert.Equal("Ancien", Champ<TextBox>(f, "textBox_perso_nom").Text);
+            Assert.Equal(20, Champ<NumericUpDown>(f, "num_perso_car_base_1").Value);
         }
     }
 }

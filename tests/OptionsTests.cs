@@ -52,6 +52,23 @@ namespace EP_Manager.Tests
             Assert.False(Champ<Button>(f, "button_conception").Visible);
         }
 
+        [Fact]
+        public void Le_PDF_exporte_par_le_menu_porte_les_notes_du_moment()
+        {
+            Form1 f = Ouvre();
+            Champ<SaveFileDialog>(f, "saveFileDialog2").InitialDirectory = Temp;
+            Champ<TextBox>(f, "textBox_perso_nom").Text = "Zora";
+            Champ<TextBox>(f, "textBox_notes").Text = "Rendez-vous au dock";
+
+            QuandOuverte<Form>(d => d.AcceptButton.PerformClick());
+            Clic(f, "toolStripMenuItem1_Click");
+
+            PdfReader pdf = new PdfReader(Path.Combine(Temp, "Zora.pdf"));
+            string contenu = string.Concat(Enumerable.Range(1, pdf.NumberOfPages).Select(p => Encoding.GetEncoding(1252).GetString(pdf.GetPageContent(p))));
+            pdf.Close();
+            Assert.Contains("(Rendez-vous au dock", contenu);
+        }
+
         [Theory]
         [InlineData(true, 3)]
         [InlineData(false, 2)]

@@ -78,7 +78,7 @@ namespace EP_Manager.Tests
         }
 
         /// <summary>
-        /// La prochaine fenêtre de type F ouverte en modal sera traitée par reponse dès son affichage.
+        /// La prochaine fenêtre de type F, autre que la fenêtre principale, ouverte en modal sera traitée par reponse dès son affichage.
         /// </summary>
         protected static void QuandOuverte<F>(Action<F> reponse) where F : Form
         {
@@ -87,7 +87,7 @@ namespace EP_Manager.Tests
             t.Tick += delegate
             {
                 foreach (Form ouverte in Application.OpenForms)
-                    if (ouverte is F && ouverte.Visible)
+                    if (ouverte is F && !(ouverte is Form1) && ouverte.Visible)
                     {
                         t.Stop();
                         reponse((F)ouverte);
