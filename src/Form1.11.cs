@@ -193,8 +193,8 @@ namespace EP_Manager
             // sous Mono, les contrôles cachés ne suivent pas leur ancrage : on les replace au-dessus du bouton
             label_tuto.Top = button_tuto.Top - 304;
             button_tuto_prec.Top = button_tuto_suiv.Top = button_tuto.Top - 31;
-            // les étapes du morphe, des aspects et implants et de l'équipement montrent l'onglet Morphe et Aspects,
-            // les autres celui du personnage
+            // les étapes du morphe, des aspects et implants et de l'équipement montrent l'onglet
+            // Morphe et Aspects, les autres celui du personnage
             if (GLOBALE_phase == 3 || GLOBALE_phase == 5 || GLOBALE_phase == 6) { button_aspects_Click(null, null); }
             else { button_personnage_Click(null, null); }
         }
