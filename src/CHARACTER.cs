@@ -259,7 +259,7 @@ namespace EP_Manager
 
                 //Crédits
                 try { stats.Crédits = Convert.ToInt32(F.textBox_perso_creds_choix.Text); }
-                catch { stats.Crédits = Int32.MaxValue; }
+                catch { stats.Crédits = F.textBox_perso_creds_choix.Text == "" ? 0 : Int32.MaxValue; }
 
                 //Équipement
 

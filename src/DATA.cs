@@ -102,7 +102,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}				
 			} else {
 				// An add-on path that no longer exists is ignored. Only the base call falls
@@ -220,7 +220,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}
 				
 			} else {
@@ -287,7 +287,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}
 				
 			} else {
@@ -341,7 +341,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}	
 			} else {
 				if (supplement) return;
@@ -402,7 +402,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -544,7 +544,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -624,7 +624,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -646,22 +646,22 @@ namespace EP_Manager
 					morphetemp.Type = donnees[t++];	
 					morphetemp.Description = donnees[t++];	
 					morphetemp.Description = morphetemp.Description.Replace("\n", Environment.NewLine);
-					if (donnees[t] != "") {morphetemp.max_COG = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_COO = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_INT = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_REF = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_AST = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_SOM = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.max_VOL = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.END = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.CoutPP = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.CoutCred = Convert.ToInt32(donnees[t++]);}
+					if (donnees[t] != "") {morphetemp.max_COG = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_COO = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_INT = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_REF = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_AST = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_SOM = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.max_VOL = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.END = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.CoutPP = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.CoutCred = Convert.ToInt32(donnees[t]);} t++;
 						
 					if (donnees[t] != "") {
-						morphetemp.CA1 = Convert.ToInt16(donnees[t++]);}
+						morphetemp.CA1 = Convert.ToInt16(donnees[t]);} t++;
 					if (donnees[t] != "") {
-						morphetemp.CA2 = Convert.ToInt16(donnees[t++]);}
-					if (donnees[t] != "") {morphetemp.Extension = Convert.ToInt16(donnees[t++]);}					
+						morphetemp.CA2 = Convert.ToInt16(donnees[t]);} t++;
+					if (donnees[t] != "") {morphetemp.Extension = Convert.ToInt16(donnees[t]);} t++;
 					// Bodies coming from add-ons or from the user file are flagged as non-core.
 					// SAUVE_Morphes writes back only these, never the built-in ones.
 					if (supplement) {morphetemp.EPCORE = false;}
@@ -760,7 +760,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -851,7 +851,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;			
@@ -933,7 +933,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -1046,7 +1046,7 @@ namespace EP_Manager
 				Lecteur_TXT = new CSV.CSVReader(nomfic);
 				donnees = Lecteur_TXT.GetCSVLine();
 				if (donnees.Length >= 1 && donnees[0] != v_fic && !(force_charge)){
-					return;
+					Lecteur_TXT.Dispose(); return;
 				}											
 			} else {
 				if (supplement) return;
@@ -1158,6 +1158,7 @@ namespace EP_Manager
 			
 			float rx= gfoo.DpiX;
 			float ry= gfoo.DpiY;
+			gfoo.Dispose();
 			
 			// Layout is designed for a 1274 x 704 client area. It only scales up: below that size
 			// each factor stays 1, so the rows never shrink. For example a width of 1911 gives r3

@@ -482,8 +482,10 @@ namespace EP_Manager
                 MessageEP("Aspect déjà présent d'origine sur le Morphe !");
                 return;
             }
-            // The aspect is also refused when it is already in the fixed-aspect list.
-            if (listBox_perso_aspect_figé.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0)
+            // The aspect is also refused when it is already in the fixed-aspect list or among the
+            // aspects chosen for the morph.
+            if (listBox_perso_aspect_figé.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0
+                || listBox_perso_morph_choix_aspect.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0)
             {
                 MessageEP("Aspect déjà présent sur le Morphe ou l'Ego!");
                 return;
@@ -766,6 +768,7 @@ namespace EP_Manager
                     Process p = new Process();
                     p.StartInfo.FileName = saveFileDialog2.FileName;
                     p.Start();
+                    p.Dispose();
                 }
                 catch { }
             }

@@ -41,10 +41,10 @@ namespace EP_Manager
                 panel_perso7.Enabled = false;
             }
             listBox_perso_morphes.Enabled = true;
-            textBox_perso_morph_nom.Enabled = true;
-            // The morph type combo, disabled a few lines above, is enabled again here, so it stays
-            // editable in evolution mode.
-            comboBox_perso_type_morph.Enabled = true;
+            // The starting body "Création PC" keeps its name and type locked, as
+            // SET_Affichage_TOTAL does; every other body stays editable in evolution mode.
+            textBox_perso_morph_nom.Enabled = personnage.Evolution.Nom_Morphe != "Création PC";
+            comboBox_perso_type_morph.Enabled = textBox_perso_morph_nom.Enabled;
             button_perso_nouveau_morphe.Enabled = true;
             button_perso_dupliquer_morphe.Enabled = true;
             label_creds.Visible = false;
@@ -203,12 +203,13 @@ namespace EP_Manager
             try
             {
                 // The parse only tests the text; the value is not kept. Text that is not a valid
-                // Int32, such as "99999999999", is replaced by 2147483647.
+                // Int32, such as "99999999999", is replaced by 2147483647. An emptied field stays
+                // empty and counts as 0 credits.
                 Convert.ToInt32(((TextBox)sender).Text);
             }
             catch
             {
-                ((TextBox)sender).Text = int.MaxValue.ToString();
+                if (((TextBox)sender).Text != "") ((TextBox)sender).Text = int.MaxValue.ToString();
             }
             // recalculs
             calcul_fiche();
@@ -493,6 +494,7 @@ namespace EP_Manager
             }
 
             furm.ShowDialog();
+            furm.Dispose();
 
             // ShowDialog is modal, so the options written back through furm.F are already set when
             // this line runs.

@@ -110,6 +110,7 @@ namespace EP_Manager
                     {
                         l_checked[ii][Morphes[ind_morph].Coches[ii]].Checked = true;
                     }
+                    else foreach (RadioButton r in l_checked[ii]) r.Checked = false;
                 }
                 F.listBox_perso_morph_choix_aspect.Items.Clear();
                 foreach (ASPECT aspect in Morphes[ind_morph].Aspects)
@@ -371,9 +372,9 @@ namespace EP_Manager
                 {
                     nb += données.Factions[ind_faction].Modificateurs.Count;
                 }
-                // Combos past the modifier count are hidden; the visible ones are enabled again
-                // before single-choice ones are locked below.
-                for (int ii = 0; ii < nb; ii++)
+                // Combos past the modifier count are hidden; the visible ones, ten at most, are
+                // enabled again before single-choice ones are locked below.
+                for (int ii = 0; ii < nb && ii < 10; ii++)
                 {
                     l_combo_comp[ii].Visible = true;
                     l_combo_comp[ii].Enabled = true;
@@ -398,8 +399,8 @@ namespace EP_Manager
                 {
                     MessageBox.Show("Oups ! Il y a plus de 10 modificateurs à cause des historiques / factions !\nLe programme n'en gère que 10 pour le moment :( La liste va être tronquée !");
 
-                    // The earlier show/hide loop used the untruncated count, which is bounded here
-                    // only for filling.
+                    // The earlier show/hide loop stopped at ten combos; the counts are bounded here
+                    // for filling.
                     if (nb_histo < 10)
                     {
                         nb_faction = 10 - nb_histo;

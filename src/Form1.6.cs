@@ -50,7 +50,7 @@ namespace EP_Manager
                     }
 
                     // Starting credits and reputation are reset on Creation in both passes. A
-                    // historique found further on overwrites the credits.
+                    // historique found further on overwrites both.
                     Creation._Crédits    = 5000;
                     Creation._Réputation = 50;
                     // Point budgets start full on every pass. Each cost below is subtracted from
@@ -496,7 +496,8 @@ namespace EP_Manager
 
                     // Choix_competences holds one entry per historique modifier, followed by one
                     // per faction modifier. A negative entry means nothing was picked. A picked
-                    // entry selects which skill name in modif.Carac gets the minimum.
+                    // entry selects which skill name in modif.Carac gets the minimum. Only ten
+                    // entries exist, as there are ten choice combos.
                     if (idx_hist >= 0)
                     {
                         comp_tot         += données.Historiques[idx_hist].Modificateurs.Count;
@@ -516,7 +517,7 @@ namespace EP_Manager
                         idx_fact_Ecran    = données.Factions[idx_fact].Modificateurs.Count;
                     }
 
-                    for (int a = 0; a < comp_tot; a++)
+                    for (int a = 0; a < comp_tot && a < 10; a++)
                     {
                         if (Choix_competences[a] >= 0)
                         {
@@ -558,7 +559,7 @@ namespace EP_Manager
                         HISTORIQUE hist       = données.Historiques[idx_hist];
                         stats.min_Audace      = hist.Audace_depart;
                         Creation._Crédits     = hist.Credits_depart;
-                        stats._Réputation     = hist.Reputation_depart;
+                        Creation._Réputation  = hist.Reputation_depart;
                     }
                     if(idx_fact >= 0)
                     {
@@ -821,8 +822,8 @@ namespace EP_Manager
                                 else
                                 {
                                     int diffTotComp          =   stats.Compétences[a].Valeur + Creation.Compétences[a].Valeur;
-                                    stats.PP_active = (stats.PP_active - (int)Math.Ceiling((2 * Creation.Compétences[a].Valeur - 60 - Creation.Aptitudes[idx_car]) * (use_Info*stats.Compétences[a].xInfo + (1 - use_Info ) * 1)));
-                                    stats.PP_active = (stats.PP_active - (2 * diffTotComp - 60 + l_carint_base[idx_car] - (2 * Creation.Compétences[a].Valeur - 60 - Creation.Aptitudes[idx_car])));
+                                    stats.PP_active = (stats.PP_active - (int)Math.Ceiling((2 * Creation.Compétences[a].Valeur - 60 + Creation.Aptitudes[idx_car]) * (use_Info*stats.Compétences[a].xInfo + (1 - use_Info ) * 1)));
+                                    stats.PP_active = (stats.PP_active - (2 * diffTotComp - 60 + l_carint_base[idx_car] - (2 * Creation.Compétences[a].Valeur - 60 + Creation.Aptitudes[idx_car])));
                                 }
                             }
 

@@ -123,6 +123,7 @@ namespace EP_Manager
 			sauvegarde = fic_lecture.ReadLine();
 			if ((sauvegarde != "100")  && (sauvegarde != "101"))
 				{
+				fic_lecture.Close();
 				MessageBox.Show("Version de fichier ultérieure non gérée !");
 				return;			
 				}
@@ -204,18 +205,15 @@ namespace EP_Manager
 				}
 			
 			// Only version 101 carries the specialisation flags, one line per skill slot after the
-			// lists.
+			// lists. Every flag is cleared first, so skills past the file's slots have none.
 			if (sauvegarde == "101")
 				{
+				foreach (STATISTIQUES.COMPETENCE_LIGHT compétence in Creation.Compétences)
+					compétence.Specialisation = false;
 				for (int idx = 0; idx<79; idx++)
 					{
 					if (idx < Creation.Compétences.Count)
 						Creation.Compétences[idx].Specialisation	= Convert.ToBoolean(fic_lecture.ReadLine());
-					else
-						{
-						foreach (STATISTIQUES.COMPETENCE_LIGHT compétence in Creation.Compétences)
-							compétence.Specialisation = false;
-						}
 					}
 				}
 
@@ -247,6 +245,8 @@ namespace EP_Manager
 			StreamReader fic_lecture = new StreamReader(nom_fic, Encoding.GetEncoding("ISO-8859-1"));
 
 			sauvegarde = fic_lecture.ReadLine();
+			// The other loaders reread the file, so this reader is closed for them.
+			if (sauvegarde != "102") fic_lecture.Close();
 			if ((sauvegarde == "100") || (sauvegarde == "101"))
 			{
 				MessageBox.Show("Version de fichier précédente.\r\nVérifiez si les nouveaux champs apparus dans cette version", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -274,6 +274,7 @@ namespace EP_Manager
 			String[] recup = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 			if (recup.Length != 10)
 			{
+				fic_lecture.Close();
 				MessageBox.Show("Erreur de format de fichier");
 				return;
 			}
@@ -301,6 +302,7 @@ namespace EP_Manager
 				recup = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 				if (recup.Length != 7)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}
@@ -348,6 +350,7 @@ namespace EP_Manager
 				// loading with a format error.
 				if (recup.Length != 8)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}
@@ -359,6 +362,7 @@ namespace EP_Manager
 				recup = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 				if (recup.Length != 7)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}
@@ -442,6 +446,8 @@ namespace EP_Manager
 			StreamReader fic_lecture = new StreamReader(nom_fic, Encoding.GetEncoding("ISO-8859-1"));
 
 			sauvegarde = fic_lecture.ReadLine();
+			// The other loaders reread the file, so this reader is closed for them.
+			if (sauvegarde != "103") fic_lecture.Close();
 			if ((sauvegarde == "100") || (sauvegarde == "101"))
 			{
 				MessageBox.Show("Version de fichier précédente.\r\nVérifiez si les nouveaux champs apparus dans cette version", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -473,6 +479,7 @@ namespace EP_Manager
 			String[] liste = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 			if (liste.Length != 10)
 			{
+				fic_lecture.Close();
 				MessageBox.Show("Erreur de format de fichier");
 				return;
 			}
@@ -496,6 +503,7 @@ namespace EP_Manager
 				liste = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 				if (liste.Length != 7)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}
@@ -541,6 +549,7 @@ namespace EP_Manager
 				liste = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 				if (liste.Length != 8)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}
@@ -552,6 +561,7 @@ namespace EP_Manager
 				liste = fic_lecture.ReadLine().Split(header, StringSplitOptions.RemoveEmptyEntries);
 				if (liste.Length != 7)
 				{
+					fic_lecture.Close();
 					MessageBox.Show("Erreur de format de fichier");
 					return;
 				}

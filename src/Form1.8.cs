@@ -28,7 +28,8 @@ public partial class CHARACTER
         String ligne = fichier.ReadLine();
 
         // The first line is the format version; older versions go to their own loader, which
-        // reopens the file, so this reader is left open.
+        // reopens the file, so this reader is closed.
+        if (ligne != "103") fichier.Close();
         if(ligne=="100" || ligne == "101")
         {
             MessageBox.Show("Version de fichier précédente." + "\r\n" + "Vérifiez si les nouveaux champs apparus dans cette version", "Attention", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -61,7 +62,7 @@ public partial class CHARACTER
 
         // A wrong count leaves the load half done: fields read so far are already overwritten and
         // the file stays open.
-        if (ligne4.Length != 10 ) { MessageBox.Show("Erreur de format de fichier"); return; }
+        if (ligne4.Length != 10 ) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
 
         for (int i = 0; i < 10; i++)
         {
@@ -87,7 +88,7 @@ public partial class CHARACTER
                 m.Nom_type = fichier.ReadLine();
 
                 ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-                if (ligne4.Length != 7) { MessageBox.Show("Erreur de format de fichier"); return; }
+                if (ligne4.Length != 7) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
 
                 for (int k = 0; k < 7; k++)
                 {
@@ -140,12 +141,12 @@ public partial class CHARACTER
 
             /// Réseaux
             ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-            if (ligne4.Length != 8) { MessageBox.Show("Erreur de format de fichier"); return; }
+            if (ligne4.Length != 8) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
             for (int i = 0; i < 8; i++) { x.Réseaux[i] = Convert.ToInt16(ligne4[i]); }
 
             // Aptitudes
             ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-            if (ligne4.Length != 7) { MessageBox.Show("Erreur de format de fichier"); return; }
+            if (ligne4.Length != 7) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
             for (int i = 0; i < 7; i++) { x.Aptitudes[i] = Convert.ToInt16(ligne4[i]); }
 
             // pouvoirs psi
@@ -301,7 +302,8 @@ public partial class CHARACTER
         String ligne = fichier.ReadLine();
 
         // The first line is the format version; older files are handed to their own loader, and
-        // this reader stays open on that path.
+        // this reader is closed on that path.
+        if (ligne != "104") fichier.Close();
         if (ligne == "100" || ligne == "101")
         {
             F.MessageEP("Version de fichier précédente." + "\r\n" + "Vérifiez si les nouveaux champs apparus dans cette version", "Attention",false);
@@ -340,7 +342,7 @@ public partial class CHARACTER
         string[] ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
 
         // A wrong count aborts with earlier fields already overwritten and the reader still open.
-        if (ligne4.Length != 10) { MessageBox.Show("Erreur de format de fichier"); return; }
+        if (ligne4.Length != 10) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
 
         for (int i = 0; i < 10; i++)
         {
@@ -366,10 +368,10 @@ public partial class CHARACTER
             // not have.
             m.Sexe = fichier.ReadLine();
             m.Age = fichier.ReadLine();
-            m.Description = fichier.ReadLine();
+            m.Description = fichier.ReadLine().Replace("#@#", Environment.NewLine);
 
             ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-            if (ligne4.Length != 7) { MessageBox.Show("Erreur de format de fichier"); return; }
+            if (ligne4.Length != 7) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
 
             for (int k = 0; k < 7; k++)
             {
@@ -420,12 +422,12 @@ public partial class CHARACTER
 
             /// Réseaux
             ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-            if (ligne4.Length != 8) { MessageBox.Show("Erreur de format de fichier"); return; }
+            if (ligne4.Length != 8) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
             for (int i = 0; i < 8; i++) { x.Réseaux[i] = Convert.ToInt16(ligne4[i]); }
 
             // Aptitudes
             ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
-            if (ligne4.Length != 7) { MessageBox.Show("Erreur de format de fichier"); return; }
+            if (ligne4.Length != 7) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
             for (int i = 0; i < 7; i++) { x.Aptitudes[i] = Convert.ToInt16(ligne4[i]); }
 
             // pouvoirs psi

@@ -36,7 +36,7 @@ namespace EP_Manager
                 file.WriteLine(this.Faction);
                 file.WriteLine(this.Sexe);
                 //enleve les marqueurs de fin de lignes dans les tirades
-                string nettoie_string = this.Motivations.Replace(Environment.NewLine, "#@#");
+                string nettoie_string = this.Motivations.Replace("\r\n", "#@#").Replace("\r", "#@#").Replace("\n", "#@#");
                 file.WriteLine(nettoie_string);
                 file.WriteLine(this.mode_creation.ToString());
                 string tempo;
@@ -60,7 +60,7 @@ namespace EP_Manager
                       file.WriteLine(tempomorphe.Nom_type);
                       file.WriteLine(tempomorphe.Sexe);
                       file.WriteLine(tempomorphe.Age);
-                      file.WriteLine(tempomorphe.Description);
+                      file.WriteLine(tempomorphe.Description.Replace("\r\n", "#@#").Replace("\r", "#@#").Replace("\n", "#@#"));
                       
                       tempo = "";
                       // Coches must hold at least 7 entries.
@@ -239,7 +239,7 @@ namespace EP_Manager
                       file.WriteLine(tempomorphe.Nom_type);
                       file.WriteLine(tempomorphe.Sexe);
                       file.WriteLine(tempomorphe.Age);
-                      file.WriteLine(tempomorphe.Description);
+                      file.WriteLine(tempomorphe.Description.Replace("\r\n", "#@#").Replace("\r", "#@#").Replace("\n", "#@#"));
                       
                       tempo = "";
                       // Coches must hold at least 7 entries.

@@ -557,7 +557,9 @@ namespace EP_Manager
                 fonddial.button1.Text = "OK";
                 fonddial.button1.Left += 61;
             }
-            return fonddial.ShowDialog();
+            DialogResult reponse = fonddial.ShowDialog();
+            fonddial.Dispose();
+            return reponse;
         }
 
         /// <summary>

@@ -84,7 +84,9 @@ namespace EP_Manager
                 s.WriteLine(Etats.Count - 1); //Le premier Etat est l'états actuel
                 for (int i = 1; i < Etats.Count; i++)
                 {
-                    s_temp.WriteLine(Dates[i].ToString());
+                    // Dates are written and read in the French format, whatever the machine's
+                    // regional settings.
+                    s_temp.WriteLine(Dates[i].ToString(System.Globalization.CultureInfo.GetCultureInfo("fr-FR")));
                     Etats[i].SAUVE_106(s_temp, données);
                 }
                 s_temp.Flush();
@@ -225,7 +227,7 @@ namespace EP_Manager
                     // the same order that SAUVE_106 wrote them.
                     for (int i = 0; i < n; i++)
                     {
-                        DateTime date = DateTime.Parse(s_temp.ReadLine());
+                        DateTime date = DateTime.Parse(s_temp.ReadLine(), System.Globalization.CultureInfo.GetCultureInfo("fr-FR"));
                         CHARACTER perso = new CHARACTER(données, F);
                         if (version == "105")
                         {

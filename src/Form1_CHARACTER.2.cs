@@ -58,7 +58,7 @@ namespace EP_Manager
                         morphe.Nom_type = file.ReadLine();
                         morphe.Sexe = file.ReadLine();
                         morphe.Age = file.ReadLine();
-                        morphe.Description = file.ReadLine();
+                        morphe.Description = file.ReadLine().Replace("#@#",System.Environment.NewLine);
 
                         mots = file.ReadLine().Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
                         if (mots.Length != 7)
@@ -357,7 +357,7 @@ namespace EP_Manager
 					morphe.Nom_type = file.ReadLine();
 					morphe.Sexe = file.ReadLine();
 					morphe.Age = file.ReadLine();
-					morphe.Description = file.ReadLine();
+					morphe.Description = file.ReadLine().Replace("#@#",System.Environment.NewLine);
 
 					mots = file.ReadLine().Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
 					if (mots.Length != 7)

@@ -391,12 +391,12 @@ namespace EP_Manager
                 F.textBox_perso_morphe_description.Text = M.Description;
                 for (int j = 0; j < 7; j++)
                 {
-                    // A negative Coches value means no choice. Any radio button already checked in
-                    // that row stays as it is.
+                    // A negative Coches value means no choice, so the row is cleared.
                     if (M.Coches[j] >= 0)
                     {
                         this.l_checked[j][M.Coches[j]].Checked = true;
                     }
+                    else foreach (RadioButton r in this.l_checked[j]) r.Checked = false;
                 }
                 F.listBox_perso_morph_choix_aspect.Items.Clear();
                 foreach (ASPECT a in M.Aspects)

@@ -104,6 +104,26 @@ namespace EP_Manager.Tests
             Assert.Equal(avant, pp.Text);
         }
 
+        [Fact]
+        public void Des_credits_effaces_reviennent_au_depart_et_dix_modificateurs_au_plus_sont_proposes()
+        {
+            Form1 f = Ouvre();
+            // un champ vidé compte 0, relevé aux crédits de départ
+            Champ<TextBox>(f, "textBox_perso_creds_choix").Text = "";
+            Assert.Equal(5000, Perso(f).Creation.Crédits);
+
+            HISTORIQUE nomade = new HISTORIQUE { Nom = "Nomade" };
+            for (int i = 0; i < 11; i++)
+                nomade.Modificateurs.Add(new MODIFICATEUR { Valeur = 5, Carac = { "Acrobaties", "Escalade" } });
+            f.données.Historiques.Add(nomade);
+            ComboBox historique = Champ<ComboBox>(f, "comboBox_perso_historique");
+            historique.Items.Add("Nomade");
+            // l'avertissement de la liste tronquée
+            QuandOuverte<Form>(boite => boite.Close());
+            historique.SelectedItem = "Nomade";
+            Assert.True(Enumerable.Range(1, 10).All(i => Champ<ComboBox>(f, "comboBox_perso_choix" + i).Visible));
+        }
+
         static NumericUpDown Compétence(Form1 f, string nom)
         {
             return f.données.Compétences.Find(c => c.Nom == nom).Affichage.num_base;

@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +70,16 @@ namespace EP_Manager.Tests
             Assert.Equal(avant.Aspects, apres.Aspects);
             Assert.Equal(avant.Implants, apres.Implants);
             Assert.Equal(avant.Modificateurs.Select(x => x.Texte()), apres.Modificateurs.Select(x => x.Texte()));
+        }
+
+        [Fact]
+        public void Une_case_vide_du_fichier_des_morphes_ne_decale_pas_les_suivantes()
+        {
+            File.WriteAllText(Path.Combine(Dossier, "Morphes.csv"), "1.01;(Version)\r\nTroué;Biomorphe;Sans COG;;25;20;20;20;20;20;30;0;0;0;0;-1;\r\n-\r\n-\r\n-\r\n", Encoding.GetEncoding(28591));
+
+            MORPHE m = new DATA(false).Morphes.Single(x => x.Nom == "Troué");
+
+            Assert.Equal(new[] { 25, 20, 30, -1 }, new[] { m.max_COO, m.max_VOL, m.END, m.Extension });
         }
     }
 }

@@ -74,6 +74,22 @@ namespace EP_Manager.Tests
         }
 
         [Fact]
+        public void La_reputation_de_l_historique_et_le_cout_d_infomorphe_restent_en_evolution()
+        {
+            Form1 f = Ouvre();
+            Champ<ComboBox>(f, "comboBox_perso_historique").SelectedItem = "Héritier";
+            PasseEnEvolution(f);
+            Assert.Equal(75, Perso(f).Creation._Réputation);
+
+            f = Ouvre();
+            Champ<ComboBox>(f, "comboBox_perso_historique").SelectedItem = "Virtuel né";
+            // SOM 15 et Athlétisme 50 : au-delà de 60, au double coût d'infomorphe
+            f.données.Compétences.Find(c => c.Nom == "Athlétisme").Affichage.num_base.Value = 50;
+            PasseEnEvolution(f);
+            Assert.Equal(Perso(f).Creation.PP_active, Perso(f).Evolution.PP_active);
+        }
+
+        [Fact]
         public void Les_gains_mis_en_evidence_redeviennent_normaux()
         {
             Form1 f = Ouvre();

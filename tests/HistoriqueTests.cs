@@ -1,5 +1,7 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,7 +20,8 @@ namespace EP_Manager.Tests
             perso.REGEN_AFF(perso.mode_creation, f.données, f);
             f.nom_fic_encours = fichier;
             f.calcul_fiche_encours = false;
-            f.passage_creation();
+            if (perso.mode_creation) f.passage_creation();
+            else f.passage_evolution();
         }
 
         // une fiche enregistrée avec COG 15 puis avec COG 20, et rouverte
@@ -102,8 +105,9 @@ namespace EP_Manager.Tests
             f.autoPDF = false;
             string fichier = Path.Combine(Temp, "ancien.epp");
             Champ<TextBox>(f, "textBox_perso_nom").Text = "Ancien";
-            // l'ancien format n'écrit bien les motivations que sur une ligne
-            Champ<TextBox>(f, "textBox_perso_motiv").Text = "+ Survivre";
+            // les sauts de ligne ne décalent pas les lignes du fichier
+            Champ<TextBox>(f, "textBox_perso_motiv").Text = "+ Survivre\r\n- Oublier";
+            Champ<TextBox>(f, "textBox_perso_morphe_description").Text = "Grand\r\nBrun";
             Champ<NumericUpDown>(f, "num_perso_car_base_1").Value = 20;
             Perso(f).SAUVE_104(fichier, f.données);
 
@@ -116,6 +120,36 @@ namespace EP_Manager.Tests
             Rouvre(f, fichier);
             Assert.Equal("Ancien", Champ<TextBox>(f, "textBox_perso_nom").Text);
             Assert.Equal(20, Champ<NumericUpDown>(f, "num_perso_car_base_1").Value);
+            Assert.Equal("Grand" + System.Environment.NewLine + "Brun", Perso(f).Morphes[0].Description);
+            Assert.Equal("+ Survivre" + System.Environment.NewLine + "- Oublier", Perso(f).Motivations);
+        }
+
+        [Fact]
+        public void Une_fiche_rouverte_garde_ses_dates_et_son_morphe_de_creation_verrouille()
+        {
+            CultureInfo langue = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // enregistrée en anglais, rouverte en français
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Form1 f = Ouvre();
+                f.autoPDF = false;
+                f.nom_fic_encours = Path.Combine(Temp, "evolution.epp");
+                Repond(true);
+                Clic(f, "button5_Click_2");
+                Clic(f, "enregistrerLePersonnageToolStripMenuItem_Click");
+                string date = Champ<Form1.ARCHIVES>(f, "archives").Dates[1].ToString("s");
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+                Rouvre(f, f.nom_fic_encours);
+
+                Assert.Equal(date, Champ<Form1.ARCHIVES>(f, "archives").Dates[1].ToString("s"));
+                Assert.False(Champ<TextBox>(f, "textBox_perso_morph_nom").Enabled);
+                Assert.False(Champ<ComboBox>(f, "comboBox_perso_type_morph").Enabled);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = langue;
+            }
         }
     }
 }
