@@ -7,7 +7,7 @@ namespace EP_Manager
 {
     public partial class Form1 : Form
     {
-        private void InitializeComponentPart5()
+        private void InitializeComponent_Aptitudes_Muse()
         {
             this.label_creds.TextAlign = ContentAlignment.MiddleRight;
             this.label86.BackColor = Color.DarkRed;

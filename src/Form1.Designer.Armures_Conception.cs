@@ -10,7 +10,7 @@ namespace EP_Manager
         /// Méthode requise pour la prise en charge du concepteur - ne modifiez pas
         /// le contenu de cette méthode avec l'éditeur de code.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeComponent_Armures_Conception()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             panel_perso_armure.Controls.Add(textBox_perso_CA4_1);

@@ -12,10 +12,7 @@ namespace EP_Manager
 
         #region  Méthode : InitializeComponent
 
-        /// <summary>
-        /// Controls must already exist here; this only sets properties, tooltips and handlers.
-        /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponent_Compteurs_Reputation()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             this.textBox_PP_XP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;

@@ -5,7 +5,7 @@ namespace EP_Manager
 {
     public partial class Form1 : Form
     {
-        private void InitializeComponentPart2()
+        private void InitializeComponent_Morphe_Armes()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             // 

@@ -7,10 +7,7 @@ namespace EP_Manager
 {
 	public partial class Form1 : Form
 	{
-		/// <summary>
-		/// Ends with ResumeLayout and EndInit, so control setup belongs before them.
-		/// </summary>
-		private void InitializeComponentPart6()
+		private void InitializeComponent_Muse_Aide()
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
 			this.textBox_muse_comp9.TabIndex = 26;

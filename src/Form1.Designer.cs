@@ -1027,11 +1027,11 @@ namespace EP_Manager {
             // 
             this.listBox_perso_morph_choix_implant.AllowDrop = true;
             this.listBox_perso_morph_choix_implant.BackColor = System.Drawing.Color.LightYellow;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
-            InitializeComponentPart5();
-            InitializeComponentPart6();
+            InitializeComponent_Morphe_Armes();
+            InitializeComponent_Armures_Conception();
+            InitializeComponent_Compteurs_Reputation();
+            InitializeComponent_Aptitudes_Muse();
+            InitializeComponent_Muse_Aide();
         }
     }
 }
