@@ -60,8 +60,7 @@ public partial class CHARACTER
         string[]    delim = new string[] { "#@#" };
         string[] ligne4 = fichier.ReadLine().Split(delim, StringSplitOptions.RemoveEmptyEntries);
 
-        // A wrong count leaves the load half done: fields read so far are already overwritten and
-        // the file stays open.
+        // A wrong count leaves the load half done: fields read so far are already overwritten.
         if (ligne4.Length != 10 ) { fichier.Close(); MessageBox.Show("Erreur de format de fichier"); return; }
 
         for (int i = 0; i < 10; i++)
