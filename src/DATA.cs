@@ -1154,11 +1154,11 @@ namespace EP_Manager
 			
 			int ll = (int) Math.Ceiling((float) Compétences.Count / 3.0f);
 			
-			Graphics gfoo = F.CreateGraphics();
+			Graphics graphique_form = F.CreateGraphics();
 			
-			float rx= gfoo.DpiX;
-			float ry= gfoo.DpiY;
-			gfoo.Dispose();
+			float rx= graphique_form.DpiX;
+			float ry= graphique_form.DpiY;
+			graphique_form.Dispose();
 			
 			// Layout is designed for a 1274 x 704 client area. It only scales up: below that size
 			// each factor stays 1, so the rows never shrink. For example a width of 1911 gives r3
