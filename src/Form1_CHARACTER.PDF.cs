@@ -691,8 +691,8 @@ namespace EP_Manager
 
                 texte = "";
 
-                // This lookup is the one that line 742 reads later. Any new morph lookup placed in
-                // between would change what 742 sees.
+                // This lookup is the one that the morph type line reads later. Any new morph lookup
+                // placed in between would change what it sees.
                 indice = F.données.Morphes.FindIndex(MORPHE => MORPHE.Nom.Equals(morphe.Nom_type, StringComparison.Ordinal));
 
                 if (indice >= 0)
@@ -854,7 +854,7 @@ namespace EP_Manager
                 texte_mm(ref cb, morphe.Age, 45, 199, 0);
                 texte_mm(ref cb, morphe.Description, 45, 205.5, 0);
 
-                // indice comes from the morph type lookup at 597. The type name is printed only
+                // indice comes from the morph type lookup before the implants. The type name is printed only
                 // when that type exists in F.données.Morphes.
                 if (indice >= 0)
                     texte_mm(ref cb, morphe.Nom_type, 45, 186.1, 0);
