@@ -667,15 +667,15 @@ namespace EP_Manager
 					if (supplement) {morphetemp.EPCORE = false;}
 					
 					donnees = Lecteur_TXT.GetCSVLine();  
-					if (donnees[0] != "-") {foreach (string hum in donnees) 
+					if (donnees[0] != "-") {foreach (string cellule in donnees) 
 						{
-							if (hum != "") 
+							if (cellule != "") 
 							{
 								// Aspects and Implants must already be loaded. Unknown names are
 								// reported by message box and skipped, and the morph still loads.
-								i1 = Aspects.FindIndex(delegate(ASPECT ASPECT) {return ASPECT.Nom.Equals(hum,StringComparison.Ordinal);});				
+								i1 = Aspects.FindIndex(delegate(ASPECT ASPECT) {return ASPECT.Nom.Equals(cellule,StringComparison.Ordinal);});				
 								if(i1 < 0) {
-									MessageBox.Show("Il manque \"" + hum + "\" pour \"" + morphetemp.Nom + "\""); 
+									MessageBox.Show("Il manque \"" + cellule + "\" pour \"" + morphetemp.Nom + "\""); 
 								}
 								else {
 									morphetemp.Aspects.Add(Aspects[i1]);
@@ -685,13 +685,13 @@ namespace EP_Manager
 					}
 
 					donnees = Lecteur_TXT.GetCSVLine();  
-					if (donnees[0] != "-") {foreach (string hum in donnees) 
+					if (donnees[0] != "-") {foreach (string cellule in donnees) 
 						{
-							if (hum != "") 
+							if (cellule != "") 
 							{
-								i1 = Implants.FindIndex(delegate(IMPLANT IMPLANT) {return IMPLANT.Nom.Equals(hum,StringComparison.Ordinal);});
+								i1 = Implants.FindIndex(delegate(IMPLANT IMPLANT) {return IMPLANT.Nom.Equals(cellule,StringComparison.Ordinal);});
 								if(i1 < 0) {
-									MessageBox.Show("Il manque \"" + hum + "\" pour \"" + morphetemp.Nom + "\""); 
+									MessageBox.Show("Il manque \"" + cellule + "\" pour \"" + morphetemp.Nom + "\""); 
 								}
 								else {
 									morphetemp.Implants.Add(Implants[i1]);
@@ -701,15 +701,15 @@ namespace EP_Manager
 					}
 					
 					donnees = Lecteur_TXT.GetCSVLine();  
-					if (donnees[0] != "-") {foreach (string hum in donnees) 
+					if (donnees[0] != "-") {foreach (string cellule in donnees) 
 						{
-							if (hum != "") 
+							if (cellule != "") 
 							{
 								MODIFICATEUR m1 = new MODIFICATEUR();
 								// Each modifier cell is "value, carac, carac...": the first part
 								// is the value and the rest are the characteristics it applies to.
 								// For example "5, COG, INT" gives +5 to COG and INT.
-								string[] info = hum.Split(virgule,StringSplitOptions.RemoveEmptyEntries);
+								string[] info = cellule.Split(virgule,StringSplitOptions.RemoveEmptyEntries);
 								m1.Valeur = Convert.ToInt16(info[0]);
 								for (int i = 1;i < info.Length;i ++) {
 									m1.Carac.Add(info[i]);

@@ -475,28 +475,28 @@ namespace EP_Manager
 
         private void optionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Options furm = new Options();
+            Options fenetre_options = new Options();
 
-            furm.F = this;
+            fenetre_options.F = this;
 
-            furm.textBox1.Text = oldFile_PDF;
-            furm.checkBox1.Checked = conception_morphes;
-            furm.checkBox2.Checked = force_obsolete;
-            furm.checkBox3.Checked = police_ecrite;
-            furm.checkBox4.Checked = autoPDF;
-            furm.checkBox5.Checked = maximize;
-            furm.checkBox6.Checked = PDFA5;
+            fenetre_options.textBox1.Text = oldFile_PDF;
+            fenetre_options.checkBox1.Checked = conception_morphes;
+            fenetre_options.checkBox2.Checked = force_obsolete;
+            fenetre_options.checkBox3.Checked = police_ecrite;
+            fenetre_options.checkBox4.Checked = autoPDF;
+            fenetre_options.checkBox5.Checked = maximize;
+            fenetre_options.checkBox6.Checked = PDFA5;
 
-            furm.checkedLB_Ext.Items.Clear();
+            fenetre_options.checkedLB_Ext.Items.Clear();
             foreach (EXTENSION EXT in données.Extensions)
             {
-                furm.checkedLB_Ext.Items.Add(EXT.Nom, EXT.Active);
+                fenetre_options.checkedLB_Ext.Items.Add(EXT.Nom, EXT.Active);
             }
 
-            furm.ShowDialog();
-            furm.Dispose();
+            fenetre_options.ShowDialog();
+            fenetre_options.Dispose();
 
-            // ShowDialog is modal, so the options written back through furm.F are already set when
+            // ShowDialog is modal, so the options written back through fenetre_options.F are already set when
             // this line runs.
             if (conception_morphes)
             {
