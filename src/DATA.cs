@@ -1152,7 +1152,7 @@ namespace EP_Manager
 			// Width of one column in unscaled pixels: 394 - 20 - 30 - 10 - 5 - 2 - 10 + 5 = 322.
 			int widthbase = 394 - decalnomcarac - decalvalcarac- decalmorph - decalt - 2 - decalnum*2 + 5;
 			
-			int ll = (int) Math.Ceiling((float) Compétences.Count / 3.0f);
+			int ll = (int) Math.Ceiling(Compétences.Count / 3.0f);
 			
 			Graphics graphique_form = F.CreateGraphics();
 			
@@ -1163,8 +1163,8 @@ namespace EP_Manager
 			// Layout is designed for a 1274 x 704 client area. It only scales up: below that size
 			// each factor stays 1, so the rows never shrink. For example a width of 1911 gives r3
 			// = 1.5.
-			float r3 = (float)F.ClientSize.Width / 1274f;
-			float r4 = (float)F.ClientSize.Height / 704f;
+			float r3 = F.ClientSize.Width / 1274f;
+			float r4 = F.ClientSize.Height / 704f;
 			
 			if (F.ClientSize.Width < 1274f) r3 = 1f;
 			if (F.ClientSize.Height < 704f) r4 = 1f;

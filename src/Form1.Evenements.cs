@@ -144,7 +144,7 @@ namespace EP_Manager
                 // Types at index 0 and 1 use a ×1.5 multiplier and the others ×2, rounded up; for
                 // example END 41 gives 62 or 82.
                 if (comboBox_morph_type.SelectedIndex <= 1)
-                { textBox_morph_SM.Text = Math.Ceiling((double)END * 1.5).ToString(); }
+                { textBox_morph_SM.Text = Math.Ceiling(END * 1.5).ToString(); }
                 else
                 { textBox_morph_SM.Text = Math.Ceiling((double)END * 2).ToString(); }
             }
