@@ -477,20 +477,20 @@ namespace EP_Manager
         {
             if (drag_source != "listBox_Aspects") { return; }
             string[] sep = { "] ", " [", ", " };
-            if (listBox_perso_morph_base_aspect.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0)
+            string aspect_nom = e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1];
+            if (listBox_perso_morph_base_aspect.Items.IndexOf(aspect_nom) >= 0)
             {
                 MessageEP("Aspect déjà présent d'origine sur le Morphe !");
                 return;
             }
             // The aspect is also refused when it is already in the fixed-aspect list or among the
             // aspects chosen for the morph.
-            if (listBox_perso_aspect_figé.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0
-                || listBox_perso_morph_choix_aspect.Items.IndexOf(e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1]) >= 0)
+            if (listBox_perso_aspect_figé.Items.IndexOf(aspect_nom) >= 0
+                || listBox_perso_morph_choix_aspect.Items.IndexOf(aspect_nom) >= 0)
             {
                 MessageEP("Aspect déjà présent sur le Morphe ou l'Ego!");
                 return;
             }
-            string aspect_nom = e.Data.GetData(typeof(string)).ToString().Split(sep, StringSplitOptions.RemoveEmptyEntries)[1];
             int i = données.Aspects.FindIndex(ASPECT => ASPECT.Nom.Equals(aspect_nom,StringComparison.Ordinal));
             listBox_perso_morph_choix_aspect.Items.Add(aspect_nom);
             calcul_fiche();
